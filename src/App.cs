@@ -1,0 +1,9 @@
+using System.Windows;
+
+
+namespace YProcessKiller
+{
+    public partial class App : Application
+    {
+    }
+}
