@@ -1,9 +1,0 @@
-using System.Windows;
-
-
-namespace YProcessKiller
-{
-    public partial class App : Application
-    {
-    }
-}
