@@ -66,7 +66,7 @@ namespace YProcessKiller
             {
                 string userInputLine = Microsoft.VisualBasic.Interaction.InputBox("Введите команду:", "Y Process Killer");
                 // Any failure here, whatever its cause, shows the same file-not-found message.
-                Process.Start(userInputLine);
+                Process.Start(userInputLine)?.Dispose();
                 UpdateProcessList();
             }
             catch 
