@@ -64,7 +64,7 @@ namespace YProcessKiller
         {
             try
             {
-                string userInputLine = Microsoft.VisualBasic.Interaction.InputBox("Введите команду:", "Y Process Killer");
+                string userInputLine = Interaction.InputBox("Введите команду:", "Y Process Killer");
                 // Any failure here, whatever its cause, shows the same file-not-found message.
                 Process.Start(userInputLine)?.Dispose();
                 UpdateProcessList();
